@@ -1,0 +1,10 @@
+namespace Drawtopia
+{
+    public enum ScreenState
+    {
+        TransitionOn,
+        Active,
+        TransitionOff,
+        Hidden,
+    }
+}
