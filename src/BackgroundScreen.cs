@@ -161,38 +161,38 @@ namespace Drawtopia
 			float dt = (float)gameTime.ElapsedGameTime.TotalSeconds * 2.0f;
 			playerEffect.Update(dt);
 			rotation += (float)gameTime.ElapsedGameTime.TotalSeconds / 4.0f;
-			if (colorValue == 0) {
+			if (colorValue == 1) {
 				//Red
 				ScreenManager.SpriteBatch.Draw (_backgroundTexture, _viewport, Color.DarkRed);
 				ScreenManager.SpriteBatch.Draw (sunbeam, new Rectangle (512, 768, 1800, 1800), null, Color.White, rotation, new Vector2 (sunbeam.Width / 2, sunbeam.Height / 2), SpriteEffects.None, 0.0f);
 			}
-			if (colorValue == 1) {
+			if (colorValue == 2) {
 				//Green
 				ScreenManager.SpriteBatch.Draw (_backgroundTexture, _viewport, Color.Green);
 				ScreenManager.SpriteBatch.Draw (sunbeam, new Rectangle (512, 768, 1800, 1800), null, Color.White, rotation, new Vector2 (sunbeam.Width / 2, sunbeam.Height / 2), SpriteEffects.None, 0.0f);
 			}
-			if (colorValue == 2) {
+			if (colorValue == 3) {
 				//Blue
 				ScreenManager.SpriteBatch.Draw (_backgroundTexture, _viewport, Color.DarkBlue);
 				ScreenManager.SpriteBatch.Draw (sunbeam, new Rectangle (512, 768, 1800, 1800), null, Color.White, rotation, new Vector2 (sunbeam.Width / 2, sunbeam.Height / 2), SpriteEffects.None, 0.0f);
 			}
-			if (colorValue == 3) {
+			if (colorValue == 4) {
 				//Purple
 				ScreenManager.SpriteBatch.Draw (_backgroundTexture, _viewport, Color.Purple);
 				ScreenManager.SpriteBatch.Draw (sunbeam, new Rectangle (512, 768, 1800, 1800), null, Color.White, rotation, new Vector2 (sunbeam.Width / 2, sunbeam.Height / 2), SpriteEffects.None, 0.0f);
 			}
-			if (colorValue == 4) {
+			if (colorValue == 5) {
 				//Orange
 				ScreenManager.SpriteBatch.Draw (_backgroundTexture, _viewport, new Color(185,35,0));
 				ScreenManager.SpriteBatch.Draw (sunbeam, new Rectangle (512, 768, 1800, 1800), null, Color.White, rotation, new Vector2 (sunbeam.Width / 2, sunbeam.Height / 2), SpriteEffects.None, 0.0f);
 			}
-			if (colorValue == 5) {
+			if (colorValue == 6) {
 				//Rainbow
 				ScreenManager.SpriteBatch.Draw (_backgroundTexture, _viewport, Color.White);
 				ScreenManager.SpriteBatch.Draw (rainbow, new Rectangle (512, 768, 1800, 1800), null, Color.White, rotation, new Vector2 (rainbow.Width / 2, rainbow.Height / 2), SpriteEffects.None, 0.0f);
 				ScreenManager.SpriteBatch.Draw (sunbeam, new Rectangle (512, 768, 1800, 1800), null, Color.White, rotation, new Vector2 (sunbeam.Width / 2, sunbeam.Height / 2), SpriteEffects.None, 0.0f);
 			}
-			if (colorValue == 6) {
+			if (colorValue == 7) {
 				//Pink
 				ScreenManager.SpriteBatch.Draw (_backgroundTexture, _viewport, new Color(180,021,133));
 				ScreenManager.SpriteBatch.Draw (sunbeam, new Rectangle (512, 768, 1800, 1800), null, Color.White, rotation, new Vector2 (sunbeam.Width / 2, sunbeam.Height / 2), SpriteEffects.None, 0.0f);

@@ -69,7 +69,7 @@ namespace Drawtopia
         {
             ContentManager content = ScreenManager.Game.Content;
 
-            profile = new ProfilePanel(ScreenManager.GraphicsDevice);
+            profile = new ProfilePanel(ScreenManager.GraphicsDevice, FacebookHelper.activity, FacebookHelper.iCallBack);
             hud = content.Load<Texture2D>("hud");
             orImg = content.Load<Texture2D>("LevelSelect/OrImg");
 

@@ -33,6 +33,7 @@ namespace Drawtopia
         public static int starsToShare = 0;
         public static int levelIndexToShare = 0;
         public static bool downLoadedProfilePic = false;
+        public static string graphServer = "https://graph.facebook.com/";
         
         public static void Initialise(AndroidGameActivity activity1, Session.IStatusCallback iCallBack1, UiLifecycleHelper uiHelper1)
         {
@@ -47,7 +48,7 @@ namespace Drawtopia
             if (Session.ActiveSession != null && Session.ActiveSession.State == SessionState.Opened ||
                 Session.ActiveSession != null && Session.ActiveSession.State == SessionState.OpenedTokenUpdated)
             {                
-                DownloadFile(graphics, "https://graph.facebook.com/" + user_id + "/picture?type=large");
+                DownloadFile(graphics, graphServer + user_id + "/picture?type=large");
             }
         }
 

@@ -73,7 +73,7 @@ namespace Drawtopia
         /// </summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="args">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        protected override void OnExiting(object sender, EventArgs args)
+        protected override void OnExiting(object sender, ExitingEventArgs args)
         {
            
 

@@ -1076,7 +1076,7 @@ namespace Drawtopia
             completeBox = content.Load<Texture2D>("MainMenu/CompleteBox");
             pauseBox = content.Load<Texture2D>("MainMenu/CompleteBackground");
             starOutline = content.Load<Texture2D>("MainMenu/StarLgOutline");
-            star = content.Load<Texture2D>("MainMenu/StarLg");
+            this.star = content.Load<Texture2D>("MainMenu/StarLg");
             replay = content.Load<Texture2D>("MainMenu/Replay");
             replayMenuEntry.Texture = replay;
             replayMenuEntry.Position = new Vector2(completeBoxPosition.X + 65, completeBoxPosition.Y + 112);

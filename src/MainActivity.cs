@@ -56,6 +56,12 @@ namespace Drawtopia
 		// Networking
 		public static ConnectivityManager connectivityManager;
 
+		// Billing and ads, named by ChooseScreen only: a screen from another version that nothing opens.
+		public static Xamarin.InAppBilling.InAppBillingServiceConnection billingConnection;
+		public static System.Collections.Generic.IList<Xamarin.InAppBilling.Product> products;
+		public static bool iAPwasBought;
+		public static Activity adActivity;
+
 		public MainActivity () : base ()
 		{
 		}
@@ -97,11 +103,13 @@ namespace Drawtopia
 			// changes arrive in Call.
 			Session.OpenActiveSession (this, false, this);
 
-			// Asynchronous run returns at once, so the lines after it run while the game starts.
-			g.Run (GameRunBehavior.Asynchronous);
-
 			//Networking
 			connectivityManager = (ConnectivityManager)this.GetSystemService (Context.ConnectivityService);
+
+			// The platform's default run: asynchronous on Android (returns at once while the game
+			// starts), synchronous on the desktop (returns when the window closes), so everything
+			// the game reads is set before it.
+			g.Run ();
 		}
 
 		/// <summary>

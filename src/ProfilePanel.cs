@@ -289,8 +289,8 @@ namespace Drawtopia
                 }
 
                 spriteBatch.Draw(leaderboardButton, new Vector2(761, (int)profilePosition.Y + 45), 
-                    null, null, new Vector2(leaderboardButton.Width / 2, leaderboardButton.Height / 2), 
-                    rotation, new Vector2(1, 1), Color.White, SpriteEffects.None, 0);
+                    null, Color.White, rotation, new Vector2(leaderboardButton.Width / 2, leaderboardButton.Height / 2), 
+                    new Vector2(1, 1), SpriteEffects.None, 0);
                 spriteBatch.Draw(leaderboardText, new Vector2(761 - 38, (int)profilePosition.Y + 79), Color.White);
             }
             else

@@ -70,7 +70,7 @@ namespace Drawtopia
 
                         if (waitTime <= 0)
                         {
-                            if (motorSpeed < 0)
+                            if (motorSpeed > 0)
                             {
                                 joint.MotorSpeed = -motorSpeed;
                             }
@@ -89,7 +89,7 @@ namespace Drawtopia
 
                         if (waitTime <= 0)
                         {
-                            if (motorSpeed > 0)
+                            if (motorSpeed < 0)
                             {
                                 joint.MotorSpeed = -motorSpeed;
                             }

@@ -147,7 +147,7 @@ namespace Drawtopia
 
         public override void LoadContent()
         {
-            this.EnabledGestures = GestureType.Tap | GestureType.DoubleTap | GestureType.Hold | GestureType.FreeDrag;
+            this.EnabledGestures = GestureType.Tap | GestureType.DoubleTap | GestureType.Hold | GestureType.FreeDrag | GestureType.DragComplete;
 
             stageSelectScreen screen = this;
             screen.myRenderer = new SpriteBatchRenderer();
