@@ -1,9 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Input;
+using Microsoft.Xna.Framework.Input.Touch;
 using Xunit;
 
 // One game window serves every test, so the tests run one at a time.
@@ -96,6 +100,56 @@ namespace Drawtopia.Tests
             T result = default(T);
             Run(() => { result = func(); });
             return result;
+        }
+
+        /// <summary>The screen on top of the screen manager's stack.</summary>
+        public GameScreen Top => Run(() => ScreenManager.GetScreens().Last());
+
+        /// <summary>Starts over from the main menu over the background, as after the splash.</summary>
+        public void ToMainMenu()
+        {
+            Run(() =>
+            {
+                foreach (GameScreen screen in ScreenManager.GetScreens())
+                    ScreenManager.RemoveScreen(screen);
+                ScreenManager.AddScreen(new BackgroundScreen(), null);
+                ScreenManager.AddScreen(new MainMenuScreen(false), PlayerIndex.One);
+            });
+            Frames(3);
+        }
+
+        /// <summary>A finger's press and release at a window position, through the stand-in touch screen.</summary>
+        public void Tap(float x, float y)
+        {
+            Run(() => Host.TouchStandIn.Feed(TouchLocationState.Pressed, new Vector2(x, y)));
+            Frames(1);
+            Run(() => Host.TouchStandIn.Feed(TouchLocationState.Released, new Vector2(x, y)));
+            Frames(3);
+        }
+
+        /// <summary>A finger pressed at from, moved in steps to to, and lifted there.</summary>
+        public void Drag(Vector2 from, Vector2 to, int steps = 10)
+        {
+            Run(() => Host.TouchStandIn.Feed(TouchLocationState.Pressed, from));
+            Frames(1);
+            for (int i = 1; i <= steps; i++)
+            {
+                Vector2 at = Vector2.Lerp(from, to, i / (float)steps);
+                Run(() => Host.TouchStandIn.Feed(TouchLocationState.Moved, at));
+                Frames(1);
+            }
+            Run(() => Host.TouchStandIn.Feed(TouchLocationState.Released, to));
+            Frames(3);
+        }
+
+        /// <summary>Android's Back button: the Escape key pressed for a frame.</summary>
+        public void Back()
+        {
+            List<Keys> heldKeys = (List<Keys>)typeof(Keyboard).GetField("_keys", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Run(() => heldKeys.Add(Keys.Escape));
+            Frames(1);
+            Run(() => heldKeys.Remove(Keys.Escape));
+            Frames(2);
         }
 
         /// <summary>Lets the game run the given number of frames.</summary>
