@@ -152,6 +152,46 @@ namespace Drawtopia.Tests
             Frames(2);
         }
 
+        /// <summary>Lets frames run until the screen on top is a T, for at most the given frames.</summary>
+        public T WaitFor<T>(int frames) where T : GameScreen
+        {
+            for (int i = 0; i < frames && !(Top is T); i++)
+                Frames(1);
+            return Assert.IsType<T>(Top);
+        }
+
+        /// <summary>A save file in the Personal folder, where SaveComponent keeps them.</summary>
+        public static string SaveFile(string name)
+        {
+            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), name);
+        }
+
+        /// <summary>What SaveComponent.Initialize reads at the game's start.</summary>
+        public static void FreshLoad()
+        {
+            typeof(SaveComponent).GetMethod("FirstLoad", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+        }
+
+        /// <summary>
+        /// Back to a new player's save files, options and stage colour, for the tests after this
+        /// one. On the game thread.
+        /// </summary>
+        public static void ResetSaves()
+        {
+            foreach (string name in new[] { Global.fileName_options, Global.fileName_stars, Global.fileName_levelLock,
+                Global.fileName_scores, Global.fileName_achievements, Global.fileName_fbshare })
+                File.Delete(SaveFile(name));
+            AudioManagerClass.bgMusic = true;
+            AudioManagerClass.sfx = true;
+            AudioManagerClass.audioChanged = true;
+            SaveComponent.isRated = false;
+            SaveComponent.isCredited = false;
+            SaveComponent.overtherainbow = false;
+            SaveComponent.sharedAStatus = false;
+            FreshLoad();
+            BackgroundScreen.colorValue = 1;
+        }
+
         /// <summary>Lets the game run the given number of frames.</summary>
         public void Frames(int count)
         {

@@ -23,46 +23,14 @@ namespace Drawtopia.Tests
         {
             this.game = game;
             game.ToMainMenu();
-            game.Run(() =>
-            {
-                DeleteSaveFiles();
-                BackgroundScreen.colorValue = 1;
-            });
+            game.Run(GameFixture.ResetSaves);
         }
 
         // Back to a new player's files and options for the tests after this one.
         public void Dispose()
         {
             game.ToMainMenu();
-            game.Run(() =>
-            {
-                DeleteSaveFiles();
-                AudioManagerClass.bgMusic = true;
-                AudioManagerClass.sfx = true;
-                AudioManagerClass.audioChanged = true;
-                SaveComponent.isRated = false;
-                SaveComponent.isCredited = false;
-                FreshLoad();
-                BackgroundScreen.colorValue = 1;
-            });
-        }
-
-        static string SaveFile(string name)
-        {
-            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), name);
-        }
-
-        static void DeleteSaveFiles()
-        {
-            foreach (string name in new[] { Global.fileName_options, Global.fileName_stars, Global.fileName_levelLock,
-                Global.fileName_scores, Global.fileName_achievements })
-                File.Delete(SaveFile(name));
-        }
-
-        // What SaveComponent.Initialize reads at the game's start.
-        static void FreshLoad()
-        {
-            typeof(SaveComponent).GetMethod("FirstLoad", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            game.Run(GameFixture.ResetSaves);
         }
 
         // What the game prints (dialogs, opened pages, Play Games) while the action runs.
@@ -130,13 +98,13 @@ namespace Drawtopia.Tests
             Assert.False(AudioManagerClass.bgMusic);
             Assert.False(AudioManagerClass.sfx);
             Assert.True(MediaPlayer.IsMuted);
-            Assert.Equal(new[] { "False", "False" }, File.ReadAllLines(SaveFile(Global.fileName_options)).Take(2));
+            Assert.Equal(new[] { "False", "False" }, File.ReadAllLines(GameFixture.SaveFile(Global.fileName_options)).Take(2));
 
             game.Run(() =>
             {
                 AudioManagerClass.bgMusic = true;
                 AudioManagerClass.sfx = true;
-                FreshLoad();
+                GameFixture.FreshLoad();
             });
             Assert.False(AudioManagerClass.bgMusic);
             Assert.False(AudioManagerClass.sfx);
@@ -168,12 +136,12 @@ namespace Drawtopia.Tests
             game.Tap(AboutX, MiddleY);
             game.Tap(StarX, StarY);
             Assert.True(SaveComponent.isCredited);
-            Assert.Equal("True", File.ReadLines(SaveFile(Global.fileName_achievements)).First());
+            Assert.Equal("True", File.ReadLines(GameFixture.SaveFile(Global.fileName_achievements)).First());
 
             // Once taken, the star is gone: a second tap saves nothing.
-            File.Delete(SaveFile(Global.fileName_achievements));
+            File.Delete(GameFixture.SaveFile(Global.fileName_achievements));
             game.Tap(StarX, StarY);
-            Assert.False(File.Exists(SaveFile(Global.fileName_achievements)));
+            Assert.False(File.Exists(GameFixture.SaveFile(Global.fileName_achievements)));
 
             game.Back();
             game.Tap(PlayX, PlayY);
@@ -189,7 +157,7 @@ namespace Drawtopia.Tests
             string opened = Output(() => game.Run(() => Assert.True(AlertDialog.Answer("OK"))));
             Assert.Contains("[open] https://play.google.com/store/apps/details?id=com.mibeza.drawtopiapremium", opened);
             Assert.True(SaveComponent.isRated);
-            Assert.Equal("True", File.ReadAllLines(SaveFile(Global.fileName_options))[3]);
+            Assert.Equal("True", File.ReadAllLines(GameFixture.SaveFile(Global.fileName_options))[3]);
         }
 
         [Fact]
@@ -227,7 +195,7 @@ namespace Drawtopia.Tests
                 SaveComponent.SaveLockedStatus();
                 SaveComponent.level1Stars = 0;
                 SaveComponent.level1Score = 0;
-                FreshLoad();
+                GameFixture.FreshLoad();
             });
             game.ToMainMenu();
             game.Tap(PlayX, PlayY);
@@ -375,7 +343,7 @@ namespace Drawtopia.Tests
                 SaveComponent.level14Locked = SaveComponent.level24Locked = SaveComponent.level34Locked = false;
                 SaveComponent.level47Locked = SaveComponent.level57Locked = false;
                 SaveComponent.SaveLockedStatus();
-                FreshLoad();
+                GameFixture.FreshLoad();
             });
 
             // Stage colour (7 is the pink sixth stage) and the index its fourth level plays.

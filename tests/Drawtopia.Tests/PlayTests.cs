@@ -38,18 +38,7 @@ namespace Drawtopia.Tests
             game.Tap(512, 340);
             Assert.IsType<LevelSelectScreen>(game.Top);
             game.Tap(x, y);
-            return WaitFor<GameplayScreen>(120);
-        }
-
-        T WaitFor<T>(int frames) where T : GameScreen
-        {
-            for (int i = 0; i < frames; i++)
-            {
-                if (game.Top is T screen)
-                    return screen;
-                game.Frames(1);
-            }
-            throw new Xunit.Sdk.XunitException(typeof(T).Name + " did not come; top is " + game.Top.GetType().Name);
+            return game.WaitFor<GameplayScreen>(120);
         }
 
         void Tap(Vector2 at) => game.Tap(at.X, at.Y);
@@ -80,26 +69,8 @@ namespace Drawtopia.Tests
 
         static bool Shows(Color[] pixels, float x, float y) => pixels[(int)y * 1024 + (int)x].A > 0;
 
-        static void FreshLoad() =>
-            typeof(SaveComponent).GetMethod("FirstLoad", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-
-        static string SaveFile(string name) => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), name);
-
         // Back to a new player's save files and options.
-        void ResetSaves() => game.Run(ResetSavesNow);
-
-        static void ResetSavesNow()
-        {
-            foreach (string name in new[] { Global.fileName_options, Global.fileName_stars, Global.fileName_levelLock,
-                Global.fileName_scores, Global.fileName_achievements })
-                File.Delete(SaveFile(name));
-            AudioManagerClass.bgMusic = true;
-            AudioManagerClass.sfx = true;
-            SaveComponent.isCredited = false;
-            SaveComponent.overtherainbow = false;
-            FreshLoad();
-            BackgroundScreen.colorValue = 1;
-        }
+        void ResetSaves() => game.Run(GameFixture.ResetSaves);
 
         [Fact]
         public void LevelOpensFromItsEntryWithFullInkButtonsAndStars()
@@ -150,7 +121,7 @@ namespace Drawtopia.Tests
         {
             DrawRampOnLevel1();
             Tap(PlayButton);
-            WaitFor<LevelCompleteScreen>(600);
+            game.WaitFor<LevelCompleteScreen>(600);
         }
 
         [Fact]
@@ -163,12 +134,12 @@ namespace Drawtopia.Tests
                 DrawRampOnLevel1();
                 int score = 300 + (int)(screen.ink.value / screen.ink.maximum * 100);
                 Tap(PlayButton);
-                LevelCompleteScreen complete = WaitFor<LevelCompleteScreen>(600);
+                LevelCompleteScreen complete = game.WaitFor<LevelCompleteScreen>(600);
                 Assert.Equal(3, screen.starsCollected);
                 Assert.Equal(3, SaveComponent.level1Stars);
                 Assert.Equal(score, SaveComponent.level1Score);
-                Assert.Equal("3", File.ReadLines(SaveFile(Global.fileName_stars)).First());
-                Assert.Equal(score.ToString(), File.ReadLines(SaveFile(Global.fileName_scores)).First());
+                Assert.Equal("3", File.ReadLines(GameFixture.SaveFile(Global.fileName_stars)).First());
+                Assert.Equal(score.ToString(), File.ReadLines(GameFixture.SaveFile(Global.fileName_scores)).First());
                 Assert.Equal(SaveComponent.GetScore(), GamesClass.Leaderboards.Scores["YOUR_LEADERBOARD_ID"]);
 
                 // The box counts the ink left up, then a hundred for each star.
@@ -176,7 +147,7 @@ namespace Drawtopia.Tests
                 Assert.Equal(score, typeof(LevelCompleteScreen).GetField("drawnScore", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(complete));
 
                 game.Tap(Box(65), BoxY); // replay
-                Assert.Same(screen, WaitFor<GameplayScreen>(10));
+                Assert.Same(screen, game.WaitFor<GameplayScreen>(10));
                 Assert.Equal(0, screen.levelIndex);
                 Assert.Empty(screen.lines);
                 Assert.Equal(100, screen.ink.value);
@@ -184,7 +155,7 @@ namespace Drawtopia.Tests
 
                 CompleteLevel1();
                 game.Tap(Box(495), BoxY); // next
-                Assert.Same(screen, WaitFor<GameplayScreen>(10));
+                Assert.Same(screen, game.WaitFor<GameplayScreen>(10));
                 Assert.Equal(1, screen.levelIndex);
                 Assert.Equal("Content/Levels/1.xml", screen.level.levelPath);
                 Assert.Equal(100, screen.ink.value);
@@ -203,17 +174,17 @@ namespace Drawtopia.Tests
 
             // Nothing drawn: the ball falls out of the bottom of the room.
             Tap(PlayButton);
-            WaitFor<FailedScreen>(120);
+            game.WaitFor<FailedScreen>(120);
             Assert.True(Ball(screen).Y > 768);
             game.Tap(Box(215), BoxY); // replay
-            WaitFor<GameplayScreen>(10);
+            game.WaitFor<GameplayScreen>(10);
             Assert.False(screen.isRunning);
             Assert.Equal(start, Ball(screen));
 
             Tap(PlayButton);
-            WaitFor<FailedScreen>(120);
+            game.WaitFor<FailedScreen>(120);
             Tap(PlayButton); // restart
-            WaitFor<GameplayScreen>(10);
+            game.WaitFor<GameplayScreen>(10);
             Assert.False(screen.isRunning);
             Assert.Equal(start, Ball(screen));
 
@@ -221,7 +192,7 @@ namespace Drawtopia.Tests
             screen = OpenLevel(3, 455 + 32, 192);
             Assert.Equal(22, screen.levelIndex);
             Tap(PlayButton);
-            WaitFor<FailedScreen>(120);
+            game.WaitFor<FailedScreen>(120);
             Assert.InRange(Ball(screen).Y, 700, 738);
             game.Run(() => BackgroundScreen.colorValue = 1);
         }
@@ -243,13 +214,13 @@ namespace Drawtopia.Tests
                 game.Tap(Box(345), BoxY); // sound effects
                 Assert.False(AudioManagerClass.bgMusic);
                 Assert.False(AudioManagerClass.sfx);
-                Assert.Equal(new[] { "False", "False" }, File.ReadLines(SaveFile(Global.fileName_options)).Take(2));
+                Assert.Equal(new[] { "False", "False" }, File.ReadLines(GameFixture.SaveFile(Global.fileName_options)).Take(2));
 
                 game.Tap(Box(475), BoxY); // menu
                 Assert.IsType<ExitBoxScreen>(game.Top);
                 game.Tap(Box(215), BoxY); // accept
                 Assert.IsType<LoadingScreen>(game.Top);
-                WaitFor<LevelSelectScreen>(120);
+                game.WaitFor<LevelSelectScreen>(120);
                 Assert.Equal(new[] { "BackgroundScreen", "MainMenuScreen", "stageSelectScreen", "LevelSelectScreen" },
                     game.Run(() => game.ScreenManager.GetScreens().Select(s => s.GetType().Name).ToArray()));
                 Assert.Equal(1, BackgroundScreen.colorValue);
@@ -301,7 +272,7 @@ namespace Drawtopia.Tests
             Tap(PlayButton);
             try
             {
-                WaitFor<LevelCompleteScreen>(600);
+                game.WaitFor<LevelCompleteScreen>(600);
             }
             finally
             {
@@ -363,7 +334,7 @@ namespace Drawtopia.Tests
                     Assert.False(SaveComponent.level14Locked);
                     Assert.True(SaveComponent.level5Locked);
 
-                    FreshLoad();
+                    GameFixture.FreshLoad();
                     Assert.Equal(3, SaveComponent.level1Stars);
                     Assert.Equal(310, SaveComponent.level1Score);
                     Assert.False(SaveComponent.level4Locked);
@@ -371,7 +342,7 @@ namespace Drawtopia.Tests
                 }
                 finally
                 {
-                    ResetSavesNow();
+                    GameFixture.ResetSaves();
                 }
             });
         }

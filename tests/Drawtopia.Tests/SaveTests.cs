@@ -16,11 +16,6 @@ namespace Drawtopia.Tests
             this.game = game;
         }
 
-        static void FreshLoad()
-        {
-            typeof(SaveComponent).GetMethod("FirstLoad", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-        }
-
         [Fact]
         public void OptionsStarsLocksScoresAndAchievementsAreReadBackByAFreshLoad()
         {
@@ -48,7 +43,7 @@ namespace Drawtopia.Tests
                 AudioManagerClass.bgMusic = true;
                 SaveComponent.isCredited = false;
                 SaveComponent.overtherainbow = false;
-                FreshLoad();
+                GameFixture.FreshLoad();
                 try
                 {
                     Assert.False(AudioManagerClass.bgMusic);
@@ -67,12 +62,7 @@ namespace Drawtopia.Tests
                 }
                 finally
                 {
-                    // Back to a new player's files for the tests after this one.
-                    foreach (string name in new[] { Global.fileName_options, Global.fileName_stars, Global.fileName_levelLock,
-                        Global.fileName_scores, Global.fileName_achievements, Global.fileName_fbshare })
-                        File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), name));
-                    AudioManagerClass.bgMusic = true;
-                    FreshLoad();
+                    GameFixture.ResetSaves();
                 }
             });
         }

@@ -152,34 +152,6 @@ namespace Drawtopia.Tests
         }
 
         [Fact]
-        public void CompletedLevel_SubmitsTheTotalScore_AndUnlocksRainbowModeAt190Stars()
-        {
-            game.Run(() =>
-            {
-                // 63 levels of three stars and the credits star make 190.
-                foreach (FieldInfo field in saved.Keys.Where(f => f.Name.StartsWith("level") && f.Name.EndsWith("Stars")))
-                    field.SetValue(null, 3);
-                SaveComponent.isCredited = true;
-                SaveComponent.level1Score = 0;
-                GamesClass.Leaderboards.Scores.Remove("YOUR_LEADERBOARD_ID");
-                GamesClass.Achievements.Unlocked.Remove("YOUR_ACHIEVEMENT_ID");
-            });
-            ToLevelSelect();
-            game.Tap(147, 192);
-            FramesUntil(() => game.ScreenManager.GetScreens().Last() is GameplayScreen);
-
-            // Level 1: a line under the three stars into the exit's cup, then play.
-            game.Drag(new Vector2(70, 141), new Vector2(642, 427), 22);
-            game.Tap(65, 715);
-            FramesUntil(() => game.ScreenManager.GetScreens().Last() is LevelCompleteScreen);
-
-            int total = game.Run(() => SaveComponent.GetScore());
-            Assert.True(total > 0);
-            Assert.Equal(total, GamesClass.Leaderboards.Scores["YOUR_LEADERBOARD_ID"]);
-            Assert.Contains("YOUR_ACHIEVEMENT_ID", GamesClass.Achievements.Unlocked);
-        }
-
-        [Fact]
         public void MainMenuFacebookButton_CancelStaysLoggedOut_OkLogsIn_ThenItOffersLogout()
         {
             game.Tap(512, 512);

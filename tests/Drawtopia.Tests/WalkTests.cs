@@ -1,6 +1,4 @@
 using System;
-using System.IO;
-using System.Reflection;
 using Microsoft.Xna.Framework;
 using Xunit;
 
@@ -17,13 +15,6 @@ namespace Drawtopia.Tests
             this.game = game;
         }
 
-        T WaitFor<T>(int frames) where T : GameScreen
-        {
-            for (int i = 0; i < frames && !(game.Top is T); i++)
-                game.Frames(1);
-            return Assert.IsType<T>(game.Top);
-        }
-
         [Fact]
         public void SplashMainMenuStageLevelSelectLevel1DrawnLineFinishesIt()
         {
@@ -36,33 +27,28 @@ namespace Drawtopia.Tests
                 game.ScreenManager.AddScreen(new BackgroundScreen(), null);
                 game.ScreenManager.AddScreen(new SplashScreen(), null);
             });
-            WaitFor<MainMenuScreen>(600);
+            game.WaitFor<MainMenuScreen>(600);
 
             game.Tap(512, 365);
-            WaitFor<stageSelectScreen>(10);
+            game.WaitFor<stageSelectScreen>(10);
             game.Frames(30);
             game.Tap(512, 340);
-            WaitFor<LevelSelectScreen>(10);
+            game.WaitFor<LevelSelectScreen>(10);
             game.Tap(147, 192);
-            GameplayScreen level = WaitFor<GameplayScreen>(120);
+            GameplayScreen level = game.WaitFor<GameplayScreen>(120);
             Assert.Equal(0, level.levelIndex);
 
             // A ramp from under the ball down to the exit's bowl, then play.
             game.Drag(new Vector2(60, 125), new Vector2(655, 418), 20);
             game.Tap(65, 715);
-            WaitFor<LevelCompleteScreen>(1200);
+            game.WaitFor<LevelCompleteScreen>(1200);
 
             Assert.Equal(3, game.Run(() => level.starsCollected));
             Assert.Equal(3, SaveComponent.level1Stars);
             Assert.True(SaveComponent.level1Score > 300);
 
             // Back to a new player's progress for the tests after this one.
-            game.Run(() =>
-            {
-                foreach (string name in new[] { Global.fileName_stars, Global.fileName_scores, Global.fileName_levelLock, Global.fileName_achievements })
-                    File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), name));
-                typeof(SaveComponent).GetMethod("FirstLoad", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-            });
+            game.Run(GameFixture.ResetSaves);
             game.ToMainMenu();
         }
     }
