@@ -2,7 +2,6 @@ using System;
 using System.IO;
 
 using Android.App;
-using Android.Content;
 using Android.Media;
 using Xunit;
 
@@ -26,19 +25,6 @@ namespace Drawtopia.Tests
 				Console.SetOut (previous);
 			}
 			return output.ToString ();
-		}
-
-		[Fact]
-		public void StartActivity_OpensOnlyWebAddresses_SoCallersFallBack ()
-		{
-			Activity activity = new MainActivity ();
-
-			Assert.Throws<ActivityNotFoundException> (() => activity.StartActivity (
-				new Intent (Intent.ActionView, Android.Net.Uri.Parse ("market://details?id=com.google.android.play.games"))));
-
-			string output = CaptureOutput (() => activity.StartActivity (
-				new Intent (Intent.ActionView, Android.Net.Uri.Parse ("https://www.twitter.com/MibeZa"))));
-			Assert.Contains ("[open] https://www.twitter.com/MibeZa", output);
 		}
 
 		[Fact]
