@@ -192,6 +192,23 @@ namespace Drawtopia.Tests
             BackgroundScreen.colorValue = 1;
         }
 
+        /// <summary>What the game prints (dialogs, toasts, opened pages, stand-ins) while the action runs.</summary>
+        public static string Output(Action action)
+        {
+            TextWriter previous = Console.Out;
+            StringWriter output = new StringWriter();
+            Console.SetOut(output);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Console.SetOut(previous);
+            }
+            return output.ToString();
+        }
+
         /// <summary>Lets the game run the given number of frames.</summary>
         public void Frames(int count)
         {

@@ -11,22 +11,6 @@ namespace Drawtopia.Tests
 {
 	public class HostTests
 	{
-		static string CaptureOutput (Action action)
-		{
-			TextWriter previous = Console.Out;
-			StringWriter output = new StringWriter ();
-			Console.SetOut (output);
-			try
-			{
-				action ();
-			}
-			finally
-			{
-				Console.SetOut (previous);
-			}
-			return output.ToString ();
-		}
-
 		[Fact]
 		public void AnsweringADialog_RunsThatButtonsHandlerOnce ()
 		{
@@ -35,7 +19,7 @@ namespace Drawtopia.Tests
 			MainActivity.musicWasChanged = false;
 			MainActivity.isCustomMusicPlaying = true;
 
-			string output = CaptureOutput (() => AudioManagerClass.TurnOffMusicRequest ());
+			string output = GameFixture.Output (() => AudioManagerClass.TurnOffMusicRequest ());
 			Assert.Contains ("[dialog] MEDIA IS PLAYING! | Stop your music and play game music? | [OK] [CANCEL]", output);
 
 			Assert.True (AlertDialog.Answer ("[ok]"));

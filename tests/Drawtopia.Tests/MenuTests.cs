@@ -33,17 +33,6 @@ namespace Drawtopia.Tests
             game.Run(GameFixture.ResetSaves);
         }
 
-        // What the game prints (dialogs, opened pages, Play Games) while the action runs.
-        static string Output(Action action)
-        {
-            TextWriter previous = Console.Out;
-            StringWriter output = new StringWriter();
-            Console.SetOut(output);
-            try { action(); }
-            finally { Console.SetOut(previous); }
-            return output.ToString();
-        }
-
         void AssertOnlyTheMainMenuIsLeft()
         {
             Assert.Equal(new[] { typeof(BackgroundScreen), typeof(MainMenuScreen) },
@@ -151,10 +140,10 @@ namespace Drawtopia.Tests
         [Fact]
         public void RateOkOpensTheStorePageThroughTheWebFallbackAndSavesRated()
         {
-            string asked = Output(() => game.Tap(RateX, MiddleY));
+            string asked = GameFixture.Output(() => game.Tap(RateX, MiddleY));
             Assert.Contains("[dialog] RATE THE GAME? | [OK] [CANCEL]", asked);
 
-            string opened = Output(() => game.Run(() => Assert.True(AlertDialog.Answer("OK"))));
+            string opened = GameFixture.Output(() => game.Run(() => Assert.True(AlertDialog.Answer("OK"))));
             Assert.Contains("[open] https://play.google.com/store/apps/details?id=com.mibeza.drawtopiapremium", opened);
             Assert.True(SaveComponent.isRated);
             Assert.Equal("True", File.ReadAllLines(GameFixture.SaveFile(Global.fileName_options))[3]);
@@ -163,7 +152,7 @@ namespace Drawtopia.Tests
         [Fact]
         public void FacebookAndTwitterOpenTheirPagesThroughTheWebFallback()
         {
-            string output = Output(() =>
+            string output = GameFixture.Output(() =>
             {
                 game.Tap(FacebookX, SocialY);
                 game.Tap(TwitterX, SocialY);
@@ -230,7 +219,7 @@ namespace Drawtopia.Tests
             Assert.Equal(6, PageFlipControl.tracker.CurrentPage);
             game.Frames(40);
 
-            string asked = Output(() => game.Tap(PanelX, PanelY));
+            string asked = GameFixture.Output(() => game.Tap(PanelX, PanelY));
             Assert.Contains("[dialog] RATE THE GAME? | Enjoying the game? Let us know! | [OK] [CANCEL]", asked);
             Assert.True(SaveComponent.isRated);
             game.Run(() => Assert.True(AlertDialog.Answer("CANCEL")));
@@ -238,7 +227,7 @@ namespace Drawtopia.Tests
             // Rated now, the page opens the rainbow levels without asking.
             Assert.Equal(6, PageFlipControl.tracker.CurrentPage);
             game.Frames(40);
-            Assert.DoesNotContain("[dialog]", Output(() => game.Tap(PanelX, PanelY)));
+            Assert.DoesNotContain("[dialog]", GameFixture.Output(() => game.Tap(PanelX, PanelY)));
             Assert.IsType<LevelSelectScreen>(game.Top);
         }
 

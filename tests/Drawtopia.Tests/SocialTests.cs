@@ -75,22 +75,6 @@ namespace Drawtopia.Tests
             Assert.True(AlertDialog.Answer("OK"));
         }
 
-        static string CaptureOutput(Action action)
-        {
-            TextWriter previous = Console.Out;
-            StringWriter output = new StringWriter();
-            Console.SetOut(output);
-            try
-            {
-                action();
-            }
-            finally
-            {
-                Console.SetOut(previous);
-            }
-            return output.ToString();
-        }
-
         [Fact]
         public void PlayGamesSignInOk_SignsIn_SoAchievementsAndScoresReachPlayGames()
         {
@@ -182,7 +166,7 @@ namespace Drawtopia.Tests
         {
             LogInToFacebook();
 
-            string output = CaptureOutput(() =>
+            string output = GameFixture.Output(() =>
             {
                 FacebookHelper.FacebookShareStageComplete(100, 25);
                 Assert.True(AlertDialog.Answer("CANCEL"));
