@@ -1,21 +1,18 @@
 using System.Collections.Generic;
 
 using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Input;
-using Microsoft.Xna.Framework.Input.Touch;
 
 namespace Drawtopia
 {
     /// <summary>
-    /// Base class for screens that hold a list of menu entries. Tapping an
-    /// entry selects it; the Back button cancels the menu.
+    /// Base class for screens that hold a list of menu entries. Each screen
+    /// handles its own input and calls OnCancel on the Back button.
     /// </summary>
     public abstract class MenuScreen : GameScreen
     {
         #region Fields
 
         List<MenuEntry> menuEntries = new List<MenuEntry>();
-        string menuTitle;
 
         #endregion
 
@@ -35,41 +32,11 @@ namespace Drawtopia
 
         public MenuScreen(string menuTitle)
         {
-            this.menuTitle = menuTitle;
         }
 
         #endregion
 
         #region Handle Input
-
-        /// <summary>
-        /// Selects the entry that was tapped, and cancels the menu on the Back button.
-        /// </summary>
-        public override void HandleInput(InputState input)
-        {
-            PlayerIndex playerIndex;
-
-            if (input.IsNewButtonPress(Buttons.Back, ControllingPlayer, out playerIndex))
-            {
-                OnCancel(playerIndex);
-            }
-
-            foreach (MenuEntry entry in menuEntries)
-            {
-                Rectangle bounds = new Rectangle((int)entry.Position.X, (int)entry.Position.Y,
-                    entry.Texture.Width, entry.Texture.Height);
-
-                foreach (GestureSample gesture in input.Gestures)
-                {
-                    if (gesture.GestureType == GestureType.Tap &&
-                        bounds.Contains(new Point((int)gesture.Position.X, (int)gesture.Position.Y)))
-                    {
-                        entry.OnSelectEntry(playerIndex);
-                        return;
-                    }
-                }
-            }
-        }
 
         /// <summary>
         /// Called when the user cancels the menu: leaves the screen.

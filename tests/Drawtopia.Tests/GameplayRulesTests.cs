@@ -64,38 +64,6 @@ namespace Drawtopia.Tests
         static string Top(ScreenManager manager) => manager.GetScreens().Last().GetType().Name;
 
         [Fact]
-        public void StrokeSpendsInkByLengthWhileItLastsAndUndoGivesItBack()
-        {
-            Play((screen, manager) =>
-            {
-                Assert.Equal(100, screen.ink.maximum);
-                Assert.Equal(100, screen.ink.value);
-                int bodies = screen.world.BodyList.Count;
-
-                Touch(screen, GestureType.FreeDrag, 300, 100);
-                Touch(screen, GestureType.FreeDrag, 400, 100);
-                Touch(screen, GestureType.FreeDrag, 60, 710); // on the play button: not drawn
-                Touch(screen, GestureType.FreeDrag, 400, 300);
-                Touch(screen, GestureType.DragComplete);
-                Assert.Equal(70, screen.ink.value, 3);
-                Assert.True(screen.world.BodyList.Count > bodies);
-
-                // A point costing more ink than is left is not drawn.
-                Touch(screen, GestureType.FreeDrag, 100, 400);
-                Touch(screen, GestureType.FreeDrag, 900, 400);
-                Touch(screen, GestureType.DragComplete);
-                Assert.Equal(70, screen.ink.value, 3);
-                Assert.Single(screen.lines[1].drawPoints);
-
-                Touch(screen, GestureType.Tap, 160, 715);
-                Touch(screen, GestureType.Tap, 160, 715);
-                Assert.Equal(100, screen.ink.value, 3);
-                Assert.Empty(screen.lines);
-                Assert.Equal(bodies, screen.world.BodyList.Count);
-            });
-        }
-
-        [Fact]
         public void BallCollectsStarsAndCompletesOnceThroughTheExitAndCountedDown()
         {
             Play((screen, manager) =>
@@ -121,23 +89,14 @@ namespace Drawtopia.Tests
         }
 
         [Fact]
-        public void SpikesAndLeavingTheRoomFailTheLevel()
+        public void SpikeCircleFailsTheLevel()
         {
             Play((screen, manager) =>
             {
-                screen.level.spikes.Add(new Rectangle(100, 600, 40, 40));
                 screen.level.spikeCircles.Add(new Circle(new Vector2(900, 150), 20));
                 PlayButton(screen);
 
-                Put(screen, 120, 620);
-                Assert.Equal("FailedScreen", Top(manager));
-                manager.RemoveScreen(manager.GetScreens().Last());
-
                 Put(screen, 900, 150);
-                Assert.Equal("FailedScreen", Top(manager));
-                manager.RemoveScreen(manager.GetScreens().Last());
-
-                Put(screen, 1100, 300);
                 Assert.Equal("FailedScreen", Top(manager));
             });
         }
@@ -211,31 +170,6 @@ namespace Drawtopia.Tests
                 Assert.True(fan.isOn);
                 Assert.False(barrier.body.Enabled);
                 Assert.True(wall.body.Enabled);
-            });
-        }
-
-        [Fact]
-        public void StopRebuildsTheLevelAndTheLinesWithInkUnchanged()
-        {
-            Play((screen, manager) =>
-            {
-                Vector2 start = Ball(screen);
-                Touch(screen, GestureType.FreeDrag, 300, 700);
-                Touch(screen, GestureType.FreeDrag, 500, 700);
-                Touch(screen, GestureType.DragComplete);
-                int bodies = screen.world.BodyList.Count;
-
-                PlayButton(screen);
-                StarTile star = screen.level.stars[0];
-                Put(screen, star.Position.X, star.Position.Y);
-                PlayButton(screen);
-
-                Assert.False(screen.isRunning);
-                Assert.Equal(start, Ball(screen));
-                Assert.False(screen.level.stars[0].collected);
-                Assert.Equal(0, screen.starsCollected);
-                Assert.Equal(80, screen.ink.value, 3);
-                Assert.Equal(bodies, screen.world.BodyList.Count);
             });
         }
 

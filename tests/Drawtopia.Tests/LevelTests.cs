@@ -98,6 +98,7 @@ namespace Drawtopia.Tests
                 "<Layer Name='Terrain'><Path Position='100,300' LocalPoints='0,0 150,0' CollisionCat='1' /></Layer>" +
                 "<Layer Name='Collision'>" +
                 "  <Rectangle Name='barrier' Position='300,300' Width='200' Height='20' IsStatic='true' CollisionCat='10' />" +
+                "  <Rectangle Name='decor' Position='440,322' Width='20' Height='8' IsStatic='true' CollisionCat='20' />" +
                 "  <Circle Name='rock' Position='450,285' Radius='10' CollisionCat='2' />" +
                 "</Layer>" +
                 "<Layer Name='Entity'><Circle Position='180,282' /><Circle Position='350,282' /></Layer>");
@@ -105,7 +106,8 @@ namespace Drawtopia.Tests
             Run(world, level, 2);
 
             // A ball rests on the path (points relative to Position) and on the barrier's top
-            // edge (Position is the top-left corner); the category-10 barrier lets the rock through.
+            // edge (Position is the top-left corner); the category-10 barrier and the category-20
+            // decor let the rock through.
             Assert.InRange(At(level.players[0].body).Y, 282, 290);
             Assert.InRange(At(level.players[1].body).Y, 282, 290);
             Assert.Equal("rock", level.circleTiles[0].name);

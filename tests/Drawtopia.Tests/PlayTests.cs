@@ -96,6 +96,10 @@ namespace Drawtopia.Tests
             GameplayScreen screen = OpenLevel();
             int bodies = game.Run(() => screen.world.BodyList.Count);
 
+            // A drag on a HUD button draws nothing.
+            game.Drag(new Vector2(135, 690), new Vector2(185, 740));
+            Assert.Empty(screen.lines);
+
             game.Drag(new Vector2(100, 100), new Vector2(600, 100));
             Assert.Single(screen.lines);
             var points = screen.lines[0].drawPoints;
@@ -241,9 +245,18 @@ namespace Drawtopia.Tests
             game.Frames(60);
             Assert.Equal(0, gate.body.Rotation);
 
+            game.Drag(new Vector2(100, 250), new Vector2(200, 250)); // a shelf keeps the ball in the room
             Tap(PlayButton);
-            game.Frames(90);
-            Assert.InRange(Math.Abs(gate.body.Rotation), 0.2f, 0.65f);
+            // It waits at one limit, then the motor turns it to the other.
+            float lowest = 0, highest = 0;
+            for (int i = 0; i < 200; i++)
+            {
+                float rotation = game.Run(() => gate.body.Rotation);
+                lowest = Math.Min(lowest, rotation);
+                highest = Math.Max(highest, rotation);
+            }
+            Assert.InRange(lowest, -0.65f, -0.55f);
+            Assert.InRange(highest, 0.55f, 0.65f);
             Assert.True(Vector2.Distance(new Vector2(830, 200), ConvertUnits.ToDisplayUnits(gate.body.Position)) < 1);
             game.Run(() => BackgroundScreen.colorValue = 1);
         }

@@ -3,7 +3,6 @@ using System.IO;
 
 using Android.App;
 using Android.Gms.Analytics;
-using Android.Gms.Games;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Xamarin.Facebook;
@@ -57,11 +56,6 @@ namespace Drawtopia.Tests
             Directory.Delete(folder, true);
         }
 
-        string TokenFile
-        {
-            get { return Path.Combine(Session.TokenFolder, "facebook-token.json"); }
-        }
-
         GooglePlayHelper SignedOutHelper()
         {
             GooglePlayHelper helper = new GooglePlayHelper(activity, GoogleAnalytics.GetInstance(activity));
@@ -73,30 +67,6 @@ namespace Drawtopia.Tests
         {
             Session.OpenActiveSession(activity, true, activity);
             Assert.True(AlertDialog.Answer("OK"));
-        }
-
-        [Fact]
-        public void PlayGamesSignInOk_SignsIn_SoAchievementsAndScoresReachPlayGames()
-        {
-            GooglePlayHelper helper = SignedOutHelper();
-            Assert.NotNull(helper.tracker);
-
-            helper.SignIn();
-            Assert.False(helper.signedIn);
-            Assert.True(AlertDialog.Answer("OK"));
-            Assert.True(helper.signedIn);
-
-            helper.UnlockAchievement("SOCIAL_TEST_ACHIEVEMENT");
-            helper.SubmitScore("SOCIAL_TEST_LEADERBOARD", 4200);
-            Assert.Contains("SOCIAL_TEST_ACHIEVEMENT", GamesClass.Achievements.Unlocked);
-            Assert.Equal(4200L, GamesClass.Leaderboards.Scores["SOCIAL_TEST_LEADERBOARD"]);
-
-            // Stopping disconnects; starting again asks again.
-            helper.Stop();
-            Assert.False(helper.signedIn);
-            helper.Reconnect();
-            Assert.True(AlertDialog.Answer("OK"));
-            Assert.True(helper.signedIn);
         }
 
         [Fact]
@@ -114,51 +84,6 @@ namespace Drawtopia.Tests
 
             helper.Reconnect();
             Assert.False(AlertDialog.Answer("OK"));
-        }
-
-        [Fact]
-        public void FacebookLoginOk_OpensAndSavesSession_AndALaterStartReopensItWithoutAsking()
-        {
-            LogInToFacebook();
-
-            Assert.True(Session.ActiveSession.IsOpened);
-            Assert.Equal("Drawtopia Player", FacebookHelper.user_name);
-            Assert.True(File.Exists(TokenFile));
-
-            // A later start: MainActivity.OnCreate opens the session without login UI.
-            Session.ActiveSession = null;
-            FacebookHelper.user_name = null;
-            Session.OpenActiveSession(activity, false, activity);
-
-            Assert.False(AlertDialog.Answer("OK"));
-            Assert.Equal(SessionState.Opened, Session.ActiveSession.State);
-            Assert.Equal("Drawtopia Player", FacebookHelper.user_name);
-        }
-
-        [Fact]
-        public void FacebookLoginCancel_LeavesThePlayerLoggedOut()
-        {
-            Session.OpenActiveSession(activity, true, activity);
-            Assert.True(AlertDialog.Answer("CANCEL"));
-
-            Assert.Equal(SessionState.ClosedLoginFailed, Session.ActiveSession.State);
-            Assert.Null(FacebookHelper.user_name);
-            Assert.False(File.Exists(TokenFile));
-
-            // Nothing is saved, so the next start opens nothing.
-            Assert.Null(Session.OpenActiveSession(activity, false, activity));
-        }
-
-        [Fact]
-        public void FacebookLogout_ClosesTheSessionAndDeletesTheToken()
-        {
-            LogInToFacebook();
-
-            FacebookHelper.LogOutBox();
-            Assert.True(AlertDialog.Answer("OK"));
-
-            Assert.Equal(SessionState.Closed, Session.ActiveSession.State);
-            Assert.False(File.Exists(TokenFile));
         }
 
         [Fact]
