@@ -27,15 +27,13 @@ namespace Drawtopia.Tests
         }
 
         // A V-shaped stroke whose bottom is at (250, 300), built as GameplayScreen builds strokes.
-        static LinePhysics DrawCup(World world)
+        static void DrawCup(World world)
         {
             List<Vector2> points = new List<Vector2>();
             for (int x = -60; x <= 60; x += 10)
                 points.Add(ConvertUnits.ToSimUnits(new Vector2(250 + x, 300 - Math.Abs(x))));
 
-            LinePhysics line = new LinePhysics(Vector2.Zero, world);
-            line.Update(points);
-            return line;
+            new LinePhysics(Vector2.Zero, world).Update(points);
         }
 
         [Fact]
