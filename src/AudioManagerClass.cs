@@ -123,7 +123,7 @@ namespace Drawtopia
                     // come across a sound that is still playing
                     if (Sounds.Peek().State == SoundState.Stopped)
                     {
-                        Sounds.Dequeue();
+                        Sounds.Dequeue().Dispose();
                     }
                     else
                     {

@@ -64,7 +64,6 @@ namespace Drawtopia
                 body.CollidesWith = Category.None;
             }
 
-            body.Mass = mass;
             body.Friction = friction;
             body.Restitution = restitution;
 
@@ -76,6 +75,7 @@ namespace Drawtopia
             {
                 body.BodyType = BodyType.Dynamic;
             }
+            body.Mass = mass;
         }
 
         public Vector2 Position

@@ -291,21 +291,29 @@ namespace Drawtopia
             downLoadedProfilePic = true;
             request.BeginGetResponse(ar =>
             {
-                var response = request.EndGetResponse(ar) as HttpWebResponse;
-                using (var receiveStream = response.GetResponseStream())
+                try
                 {
-                    using (var ms = new MemoryStream())
+                    var response = request.EndGetResponse(ar) as HttpWebResponse;
+                    using (var receiveStream = response.GetResponseStream())
                     {
-                        int count = 0;
-                        do
+                        using (var ms = new MemoryStream())
                         {
-                            var buf = new byte[1024];
-                            count = receiveStream.Read(buf, 0, 1024);
-                            ms.Write(buf, 0, count);
-                        } while (receiveStream.CanRead && count > 0);
-                        ms.Seek(0, SeekOrigin.Begin);
-                        profile_pic = Texture2D.FromStream(graphics, ms);
+                            int count = 0;
+                            do
+                            {
+                                var buf = new byte[1024];
+                                count = receiveStream.Read(buf, 0, 1024);
+                                ms.Write(buf, 0, count);
+                            } while (receiveStream.CanRead && count > 0);
+                            ms.Seek(0, SeekOrigin.Begin);
+                            profile_pic = Texture2D.FromStream(graphics, ms);
+                        }
                     }
+                }
+                catch (Exception e) when (e is WebException || e is IOException)
+                {
+                    // No picture this time: the saved one, if any, stays.
+                    downLoadedProfilePic = false;
                 }
             }, null);
         }           

@@ -1178,6 +1178,12 @@ namespace Drawtopia
                     LoadingScreen.Load(ScreenManager, true, ControllingPlayer, new BackgroundScreen(),
                                        new MainMenuScreen(false), new stageSelectScreen(6), new LevelSelectScreen());
                 }
+                else if (levelIndex == 62)
+                {
+                    // The last level has no next one: back to its stage's level select.
+                    LoadingScreen.Load(ScreenManager, true, ControllingPlayer, new BackgroundScreen(),
+                                       new MainMenuScreen(false), new stageSelectScreen(5), new LevelSelectScreen());
+                }
                 else
                 {
                     SaveComponent.loadNext = true;

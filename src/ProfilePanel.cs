@@ -210,7 +210,7 @@ namespace Drawtopia
 
         public void Update(GameTime gameTime)
         {
-            if (FacebookHelper.user_name != null && userNameWidth == Vector2.Zero)
+            if (FacebookHelper.user_name != null && userNameWidth != nameFont.MeasureString(FacebookHelper.user_name))
             {
                 if (FacebookHelper.user_name.Length >= 26)
                 {

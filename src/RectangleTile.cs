@@ -73,7 +73,6 @@ namespace Drawtopia
             }
 
             body.Rotation = rotation;
-            body.Mass = mass;
             body.Friction = friction;
             body.Restitution = restitution;
 
@@ -85,6 +84,7 @@ namespace Drawtopia
             {
                 body.BodyType = BodyType.Dynamic;
             }
+            body.Mass = mass;
         }
 
         public Vector2 Position

@@ -320,11 +320,12 @@ namespace Drawtopia
 			Intent i = new Intent(Intent.ActionView, Uri.Parse("market://details?id=com.mibeza.drawtopiapremium"));
 				Microsoft.Xna.Framework.Game.Activity.StartActivity(i);
 
-				helper.tracker.Send(new HitBuilders.EventBuilder()
-					.SetCategory("EVENT")
-					.SetAction("RATED GAME")
-					.SetLabel("Rated the game")
-					.Build());
+				if (helper.tracker != null)
+					helper.tracker.Send(new HitBuilders.EventBuilder()
+						.SetCategory("EVENT")
+						.SetAction("RATED GAME")
+						.SetLabel("Rated the game")
+						.Build());
 			}
 			catch
 			{

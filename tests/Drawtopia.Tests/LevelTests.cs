@@ -99,7 +99,8 @@ namespace Drawtopia.Tests
                 "<Layer Name='Collision'>" +
                 "  <Rectangle Name='barrier' Position='300,300' Width='200' Height='20' IsStatic='true' CollisionCat='10' />" +
                 "  <Rectangle Name='decor' Position='440,322' Width='20' Height='8' IsStatic='true' CollisionCat='20' />" +
-                "  <Circle Name='rock' Position='450,285' Radius='10' CollisionCat='2' />" +
+                "  <Circle Name='rock' Position='450,285' Radius='10' CollisionCat='2' Mass='2' />" +
+                "  <Rectangle Name='box' Position='700,100' Width='20' Height='20' CollisionCat='2' Mass='3' />" +
                 "</Layer>" +
                 "<Layer Name='Entity'><Circle Position='180,282' /><Circle Position='350,282' /></Layer>");
 
@@ -112,6 +113,9 @@ namespace Drawtopia.Tests
             Assert.InRange(At(level.players[1].body).Y, 282, 290);
             Assert.Equal("rock", level.circleTiles[0].name);
             Assert.True(At(level.circleTiles[0].body).Y > 330);
+            // A moving tile keeps the mass the file gives it.
+            Assert.Equal(2, level.circleTiles[0].body.Mass);
+            Assert.Equal(3, level.tiles.Single(t => t.name == "box").body.Mass);
             Assert.True(Vector2.Distance(new Vector2(400, 310), At(level.tiles[0].body)) < 0.01f);
         }
 

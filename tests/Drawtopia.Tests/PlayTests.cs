@@ -163,6 +163,19 @@ namespace Drawtopia.Tests
                 Assert.Equal(1, screen.levelIndex);
                 Assert.Equal("Content/Levels/1.xml", screen.level.levelPath);
                 Assert.Equal(100, screen.ink.value);
+
+                // Next after the last level (index 62, the stage of colour 7) goes back to that
+                // stage's level select.
+                game.Run(() =>
+                {
+                    screen.levelIndex = 62;
+                    BackgroundScreen.colorValue = 7;
+                    game.ScreenManager.AddScreen(new LevelCompleteScreen(62, 3, screen.ink), PlayerIndex.One);
+                });
+                game.Frames(30);
+                game.Tap(Box(495), BoxY); // next
+                game.WaitFor<LevelSelectScreen>(300);
+                Assert.Equal(7, BackgroundScreen.colorValue);
             }
             finally
             {

@@ -179,6 +179,11 @@ namespace Drawtopia.Tests
         [Fact]
         public void ProfilePanel_LogsIn_SavesNameAndPicture_ThenShowsTheLeaderboard_AndTheNextStartReadsThemBack()
         {
+            // A picture the graph server does not have leaves none, and the game runs on.
+            game.Run(() => FacebookHelper.DownloadFile(game.ScreenManager.GraphicsDevice, FacebookHelper.graphServer + "1/none"));
+            FramesUntil(() => !FacebookHelper.downLoadedProfilePic);
+            Assert.Null(FacebookHelper.profile_pic);
+
             ToLevelSelect();
             game.Tap(742, 697);
             Answer("CANCEL");
