@@ -288,9 +288,9 @@ namespace Drawtopia
 
             // iterate through the menuentries and check the positions to pass to the 
             // select entry method.
-            foreach (MenuEntry i in MenuEntries)
+            foreach (MenuEntry menuEntry in MenuEntries)
             {
-                Rectangle rect = new Rectangle((int)(i.Position.X), (int)(i.Position.Y), i.Texture.Width, i.Texture.Height);
+                Rectangle rect = new Rectangle((int)menuEntry.Position.X, (int)menuEntry.Position.Y, menuEntry.Texture.Width, menuEntry.Texture.Height);
                 foreach (GestureSample gs in input.Gestures)
                 {
                     if (gs.GestureType == GestureType.Tap)
@@ -301,7 +301,7 @@ namespace Drawtopia
                         if (rect.Contains(p))
                         {
                             // select the entry
-                            i.OnSelectEntry(playerIndex);
+                            menuEntry.OnSelectEntry(playerIndex);
                             return;
                         }
                     }

@@ -242,7 +242,7 @@ namespace Drawtopia
                             "http://www.gamestudio.example/images/sharing/DrawtopiaPink.png");
                     }
 
-                    var feedDialog = (new WebDialog.FeedDialogBuilder(activity, Session.ActiveSession, parameters)).Build();
+                    var feedDialog = new WebDialog.FeedDialogBuilder(activity, Session.ActiveSession, parameters).Build();
                     feedDialog.Complete += (sender, e) => {
                         onComplete(e.P0, e.P1);
                         return;

@@ -62,8 +62,8 @@ namespace Drawtopia
             menuMenuEntry.Texture = menu;
             menuMenuEntry.Position = new Vector2(failedBoxPosition.X + 345, failedBoxPosition.Y + 112);
 
-            undoRect = new Rectangle ((int)125, (int)680, 70, 70);
-            playRect = new Rectangle((int)30, (int)680, 70, 70);
+            undoRect = new Rectangle (125, 680, 70, 70);
+            playRect = new Rectangle(30, 680, 70, 70);
         }
 
 

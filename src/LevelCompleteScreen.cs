@@ -95,19 +95,19 @@ namespace Drawtopia
 
             if (starsCollected == 0)
             {
-                finalScore = ((int)inkPercentage + (0));
+                finalScore = (int)inkPercentage;
             }
             if (starsCollected == 1)
             {
-                finalScore = ((int)inkPercentage + (100));
+                finalScore = (int)inkPercentage + 100;
             }
             if (starsCollected == 2)
             {
-                finalScore = ((int)inkPercentage + (200));
+                finalScore = (int)inkPercentage + 200;
             }
             if (starsCollected == 3)
             {
-                finalScore = ((int)inkPercentage + (300));
+                finalScore = (int)inkPercentage + 300;
             }
 
 

@@ -107,7 +107,7 @@ namespace Drawtopia
 
             EnabledGestures = GestureType.Tap;
 
-            if ((BackgroundScreen.colorValue != 6))
+            if (BackgroundScreen.colorValue != 6)
             {
 
                 level1 = new MenuEntry("Level 1");
@@ -199,7 +199,7 @@ namespace Drawtopia
 
             profile = new ProfilePanel(ScreenManager.GraphicsDevice, FacebookHelper.activity, FacebookHelper.iCallBack);
 
-            if ((BackgroundScreen.colorValue != 6))
+            if (BackgroundScreen.colorValue != 6)
             {
                 hud = content.Load<Texture2D>("hud");
 
@@ -263,7 +263,7 @@ namespace Drawtopia
 
             }
 
-            if ((BackgroundScreen.colorValue == 6))
+            if (BackgroundScreen.colorValue == 6)
             {
                 hud = content.Load<Texture2D>("hud");
 
@@ -411,7 +411,7 @@ namespace Drawtopia
                 scoreColor = new Color(180, 21, 133);
             }
 
-            if ((BackgroundScreen.colorValue != 6))
+            if (BackgroundScreen.colorValue != 6)
             {
                 scoreSize1 = scoreFont.MeasureString(scoreString1);
                 scoreSize2 = scoreFont.MeasureString(scoreString2);

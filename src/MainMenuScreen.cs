@@ -145,7 +145,7 @@ namespace Drawtopia
 
             playTexture = content.Load<Texture2D>("MainMenu/Play");
             playGameMenuEntry.Texture = playTexture;
-            playGameMenuEntry.Position = new Vector2((512) - playGameMenuEntry.Texture.Width / 2, 365 - playGameMenuEntry.Texture.Height / 2);
+            playGameMenuEntry.Position = new Vector2(512 - playGameMenuEntry.Texture.Width / 2, 365 - playGameMenuEntry.Texture.Height / 2);
 
             musicOn = content.Load<Texture2D>("MainMenu/MusicOn");
             musicOff = content.Load<Texture2D>("MainMenu/MusicOff");
@@ -639,7 +639,7 @@ namespace Drawtopia
             }
 
             // Draw the title of the main menu screen at a specific scale across only the top 1024 division
-            SpriteBatch.Draw(titles, new Rectangle(512 - titles.Width / 2, (int)15, titles.Width, titles.Height), Color.White);
+            SpriteBatch.Draw(titles, new Rectangle(512 - titles.Width / 2, 15, titles.Width, titles.Height), Color.White);
 
             SpriteBatch.End();
         }

@@ -77,7 +77,7 @@ namespace Drawtopia
             }
             
             profilePosition = new Vector2((512 - profileHud.Width / 2), 665);
-            profilePosition = Vector2.Clamp(profilePosition, new Vector2(0, 120), new Vector2((1024), 665));
+            profilePosition = Vector2.Clamp(profilePosition, new Vector2(0, 120), new Vector2(1024, 665));
         }
 
         public void HandleInput(InputState input, ScreenManager screenManager)
