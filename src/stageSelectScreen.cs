@@ -149,8 +149,7 @@ namespace Drawtopia
         {
             this.EnabledGestures = GestureType.Tap | GestureType.DoubleTap | GestureType.Hold | GestureType.FreeDrag | GestureType.DragComplete;
 
-            stageSelectScreen screen = this;
-            screen.myRenderer = new SpriteBatchRenderer();
+            myRenderer = new SpriteBatchRenderer();
             myRenderer.GraphicsDeviceService = (IGraphicsDeviceService)
                 ScreenManager.Game.Services.GetService(typeof(IGraphicsDeviceService));
 
@@ -262,7 +261,7 @@ namespace Drawtopia
                             if (PageFlipControl.tracker.CurrentPage == 0)
                             {
                                 AudioManagerClass.MenuBeep();
-                                this.ScreenManager.AddScreen((GameScreen)new LevelSelectScreen(), new PlayerIndex?(PlayerIndex.One));
+                                this.ScreenManager.AddScreen(new LevelSelectScreen(), PlayerIndex.One);
                                 try
                                 {
                                     if (ScreenManager.helper.tracker != null)
@@ -276,7 +275,7 @@ namespace Drawtopia
                             if (PageFlipControl.tracker.CurrentPage == 1)
                             {
                                 AudioManagerClass.MenuBeep();
-                                this.ScreenManager.AddScreen((GameScreen)new LevelSelectScreen(), new PlayerIndex?(PlayerIndex.One));
+                                this.ScreenManager.AddScreen(new LevelSelectScreen(), PlayerIndex.One);
                                 try
                                 {
                                     if (ScreenManager.helper.tracker != null)
@@ -299,7 +298,7 @@ namespace Drawtopia
                                     }
                                 }
                                 catch { }
-                                this.ScreenManager.AddScreen((GameScreen)new LevelSelectScreen(), new PlayerIndex?(PlayerIndex.One));
+                                this.ScreenManager.AddScreen(new LevelSelectScreen(), PlayerIndex.One);
                             }
                             if (PageFlipControl.tracker.CurrentPage == 3)
                             {
@@ -313,7 +312,7 @@ namespace Drawtopia
                                     }
                                 }
                                 catch { }
-                                this.ScreenManager.AddScreen((GameScreen)new LevelSelectScreen(), new PlayerIndex?(PlayerIndex.One));
+                                this.ScreenManager.AddScreen(new LevelSelectScreen(), PlayerIndex.One);
                             }
                             if (PageFlipControl.tracker.CurrentPage == 4)
                             {
@@ -327,7 +326,7 @@ namespace Drawtopia
                                     }
                                 }
                                 catch { }
-                                this.ScreenManager.AddScreen((GameScreen)new LevelSelectScreen(), new PlayerIndex?(PlayerIndex.One));
+                                this.ScreenManager.AddScreen(new LevelSelectScreen(), PlayerIndex.One);
                             }
                             if (PageFlipControl.tracker.CurrentPage == 5)
                             {
@@ -341,7 +340,7 @@ namespace Drawtopia
                                     }
                                 }
                                 catch { }
-                                this.ScreenManager.AddScreen((GameScreen)new LevelSelectScreen(), new PlayerIndex?(PlayerIndex.One));
+                                this.ScreenManager.AddScreen(new LevelSelectScreen(), PlayerIndex.One);
                             }
                             if (PageFlipControl.tracker.CurrentPage == 6)
                             {
@@ -353,7 +352,7 @@ namespace Drawtopia
                                     SaveComponent.SaveOptions();
                                     ExitScreen();
                                     this.ScreenManager.AddScreen(new stageSelectScreen(6),
-                                         new PlayerIndex?(PlayerIndex.One));
+                                         PlayerIndex.One);
                                 }
                                 else
                                 {
@@ -366,7 +365,7 @@ namespace Drawtopia
                                         }
                                     }
                                     catch { }
-                                    this.ScreenManager.AddScreen((GameScreen)new LevelSelectScreen(), new PlayerIndex?(PlayerIndex.One));
+                                    this.ScreenManager.AddScreen(new LevelSelectScreen(), PlayerIndex.One);
                                 }
                             }
                             return;
@@ -406,100 +405,100 @@ namespace Drawtopia
 
             if (PageFlipControl.tracker.CurrentPage == 0)
             {
-                Vector3 ptr1 = new Vector3(PageFlipControl.tracker.CurrentPageOffset + 445, 446, 0);
-                starEffect.Trigger(ref ptr1);
+                Vector3 currentPanelPos = new Vector3(PageFlipControl.tracker.CurrentPageOffset + 445, 446, 0);
+                starEffect.Trigger(ref currentPanelPos);
                 if (PageFlipControl.tracker.IsRightPageVisible)
                 {
-                    Vector3 ptr2 = new Vector3(PageFlipControl.tracker.CurrentPageOffset + 780 + 250, 446, 0);
-                    starEffect.Trigger(ref ptr2);
+                    Vector3 rightPanelPos = new Vector3(PageFlipControl.tracker.CurrentPageOffset + 780 + 250, 446, 0);
+                    starEffect.Trigger(ref rightPanelPos);
                 }
             }
             if (PageFlipControl.tracker.CurrentPage == 1)
             {
-                Vector3 ptr3 = new Vector3(PageFlipControl.tracker.CurrentPageOffset + 445, 446, 0);
-                starEffect.Trigger(ref ptr3);
+                Vector3 currentPanelPos = new Vector3(PageFlipControl.tracker.CurrentPageOffset + 445, 446, 0);
+                starEffect.Trigger(ref currentPanelPos);
                 if (PageFlipControl.tracker.IsRightPageVisible)
                 {
-                    Vector3 ptr4 = new Vector3(PageFlipControl.tracker.CurrentPageOffset + 780 + 250, 446, 0);
-                    starEffect.Trigger(ref ptr4);
+                    Vector3 rightPanelPos = new Vector3(PageFlipControl.tracker.CurrentPageOffset + 780 + 250, 446, 0);
+                    starEffect.Trigger(ref rightPanelPos);
                 }
                 if (PageFlipControl.tracker.IsLeftPageVisible)
                 {
-                    Vector3 ptr5 = new Vector3(PageFlipControl.tracker.CurrentPageOffset - 140, 446, 0);
-                    starEffect.Trigger(ref ptr5);
+                    Vector3 leftPanelPos = new Vector3(PageFlipControl.tracker.CurrentPageOffset - 140, 446, 0);
+                    starEffect.Trigger(ref leftPanelPos);
                 }
             }
             if (PageFlipControl.tracker.CurrentPage == 2)
             {
-                Vector3 ptr6 = new Vector3(PageFlipControl.tracker.CurrentPageOffset + 445, 446, 0);
-                starEffect.Trigger(ref ptr6);
+                Vector3 currentPanelPos = new Vector3(PageFlipControl.tracker.CurrentPageOffset + 445, 446, 0);
+                starEffect.Trigger(ref currentPanelPos);
                 if (PageFlipControl.tracker.IsRightPageVisible)
                 {
-                    Vector3 ptr7 = new Vector3(PageFlipControl.tracker.CurrentPageOffset + 780 + 250, 446, 0);
-                    starEffect.Trigger(ref ptr7);
+                    Vector3 rightPanelPos = new Vector3(PageFlipControl.tracker.CurrentPageOffset + 780 + 250, 446, 0);
+                    starEffect.Trigger(ref rightPanelPos);
                 }
                 if (PageFlipControl.tracker.IsLeftPageVisible)
                 {
-                    Vector3 ptr8 = new Vector3(PageFlipControl.tracker.CurrentPageOffset - 140, 446, 0);
-                    starEffect.Trigger(ref ptr8);
+                    Vector3 leftPanelPos = new Vector3(PageFlipControl.tracker.CurrentPageOffset - 140, 446, 0);
+                    starEffect.Trigger(ref leftPanelPos);
                 }
             }
             if (PageFlipControl.tracker.CurrentPage == 3)
             {
-                Vector3 ptr9 = new Vector3(PageFlipControl.tracker.CurrentPageOffset + 445, 446, 0);
-                starEffect.Trigger(ref ptr9);
+                Vector3 currentPanelPos = new Vector3(PageFlipControl.tracker.CurrentPageOffset + 445, 446, 0);
+                starEffect.Trigger(ref currentPanelPos);
                 if (PageFlipControl.tracker.IsRightPageVisible)
                 {
-                    Vector3 ptr10 = new Vector3(PageFlipControl.tracker.CurrentPageOffset + 780 + 250, 446, 0);
-                    starEffect.Trigger(ref ptr10);
+                    Vector3 rightPanelPos = new Vector3(PageFlipControl.tracker.CurrentPageOffset + 780 + 250, 446, 0);
+                    starEffect.Trigger(ref rightPanelPos);
                 }
                 if (PageFlipControl.tracker.IsLeftPageVisible)
                 {
-                    Vector3 ptr11 = new Vector3(PageFlipControl.tracker.CurrentPageOffset - 140, 446, 0);
-                    starEffect.Trigger(ref ptr11);
+                    Vector3 leftPanelPos = new Vector3(PageFlipControl.tracker.CurrentPageOffset - 140, 446, 0);
+                    starEffect.Trigger(ref leftPanelPos);
                 }
             }
             if (PageFlipControl.tracker.CurrentPage == 4)
             {
-                Vector3 ptr12 = new Vector3(PageFlipControl.tracker.CurrentPageOffset + 445, 446, 0);
-                starEffect.Trigger(ref ptr12);
+                Vector3 currentPanelPos = new Vector3(PageFlipControl.tracker.CurrentPageOffset + 445, 446, 0);
+                starEffect.Trigger(ref currentPanelPos);
                 if (PageFlipControl.tracker.IsRightPageVisible)
                 {
-                    Vector3 ptr13 = new Vector3(PageFlipControl.tracker.CurrentPageOffset + 780 + 250, 446, 0);
-                    starEffect.Trigger(ref ptr13);
+                    Vector3 rightPanelPos = new Vector3(PageFlipControl.tracker.CurrentPageOffset + 780 + 250, 446, 0);
+                    starEffect.Trigger(ref rightPanelPos);
                 }
                 if (PageFlipControl.tracker.IsLeftPageVisible)
                 {
-                    Vector3 ptr14 = new Vector3(PageFlipControl.tracker.CurrentPageOffset - 140, 446, 0);
-                    starEffect.Trigger(ref ptr14);
+                    Vector3 leftPanelPos = new Vector3(PageFlipControl.tracker.CurrentPageOffset - 140, 446, 0);
+                    starEffect.Trigger(ref leftPanelPos);
                 }
             }
             if (PageFlipControl.tracker.CurrentPage == 5)
             {
-                Vector3 ptr15 = new Vector3(PageFlipControl.tracker.CurrentPageOffset + 445, 446, 0);
-                starEffect.Trigger(ref ptr15);
+                Vector3 currentPanelPos = new Vector3(PageFlipControl.tracker.CurrentPageOffset + 445, 446, 0);
+                starEffect.Trigger(ref currentPanelPos);
                 if (PageFlipControl.tracker.IsRightPageVisible && SaveComponent.isRated)
                 {
-                    Vector3 ptr16 = new Vector3(PageFlipControl.tracker.CurrentPageOffset + 780 + 250, 446, 0);
-                    starEffect.Trigger(ref ptr16);
+                    Vector3 rightPanelPos = new Vector3(PageFlipControl.tracker.CurrentPageOffset + 780 + 250, 446, 0);
+                    starEffect.Trigger(ref rightPanelPos);
                 }
                 if (PageFlipControl.tracker.IsLeftPageVisible)
                 {
-                    Vector3 ptr17 = new Vector3(PageFlipControl.tracker.CurrentPageOffset - 140, 446, 0);
-                    starEffect.Trigger(ref ptr17);
+                    Vector3 leftPanelPos = new Vector3(PageFlipControl.tracker.CurrentPageOffset - 140, 446, 0);
+                    starEffect.Trigger(ref leftPanelPos);
                 }
             }
             if (PageFlipControl.tracker.CurrentPage == 6)
             {
                 if (SaveComponent.isRated)
                 {
-                    Vector3 ptr18 = new Vector3(PageFlipControl.tracker.CurrentPageOffset + 445, 446, 0);
-                    starEffect.Trigger(ref ptr18);
+                    Vector3 currentPanelPos = new Vector3(PageFlipControl.tracker.CurrentPageOffset + 445, 446, 0);
+                    starEffect.Trigger(ref currentPanelPos);
                 }
                 if (PageFlipControl.tracker.IsLeftPageVisible)
                 {
-                    Vector3 ptr20 = new Vector3(PageFlipControl.tracker.CurrentPageOffset - 140, 446, 0);
-                    starEffect.Trigger(ref ptr20);
+                    Vector3 leftPanelPos = new Vector3(PageFlipControl.tracker.CurrentPageOffset - 140, 446, 0);
+                    starEffect.Trigger(ref leftPanelPos);
                 }
             }
 
@@ -513,7 +512,7 @@ namespace Drawtopia
 
         public override void Draw(GameTime gameTime)
         {
-            this.ScreenManager.SpriteBatch.Begin(SpriteSortMode.Immediate, (BlendState)null, (SamplerState)null, (DepthStencilState)null, (RasterizerState)null, (Effect)null, new Matrix?(this.ScreenManager.Scale));
+            this.ScreenManager.SpriteBatch.Begin(SpriteSortMode.Immediate, null, null, null, null, null, this.ScreenManager.Scale);
             if (PageFlipControl.tracker.CurrentPage == 0)
             {
                 this.ScreenManager.SpriteBatch.Draw(hud, new Rectangle(0, (720 - 38 - hud.Height), hud.Width, hud.Height), Color.DarkRed);
