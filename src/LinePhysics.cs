@@ -68,26 +68,25 @@ namespace Drawtopia
                 //start link
                 for (int i = 0; i < worldPoints.Count; i++)
                 {
-                    int a = i;
 
 
                     // One body sits on each drawn point in addition to the evenly spaced ones, so
                     // every input point is covered.
-                    Body _linkBodies = BodyFactory.CreateCircle(world, 0.25f, 0);
-                    _linkBodies.Position = new Vector2(worldPoints[0].X, worldPoints[0].Y); 
+                    Body pointBody = BodyFactory.CreateCircle(world, 0.25f, 0);
+                    pointBody.Position = new Vector2(worldPoints[0].X, worldPoints[0].Y); 
 
-                    _linkBodies.Position = new Vector2(worldPoints[a].X, worldPoints[a].Y);
-                    _linkBodies.CollisionCategories = (Category)collides.player;
+                    pointBody.Position = new Vector2(worldPoints[i].X, worldPoints[i].Y);
+                    pointBody.CollisionCategories = (Category)collides.player;
                     // Line bodies are in the player category and collide only with the block
                     // category.
-                    _linkBodies.CollidesWith = (Category)collides.block;
-                    _linkBodies.BodyType = BodyType.Static;
-                    _linkBodies.Friction = 0;
-                    _linkBodies.Restitution = 0;
+                    pointBody.CollidesWith = (Category)collides.block;
+                    pointBody.BodyType = BodyType.Static;
+                    pointBody.Friction = 0;
+                    pointBody.Restitution = 0;
                     // Kept disabled until the loop below enables every link at once.
-                    _linkBodies.Enabled = false;
-                    _linkBodies.IgnoreCCD = true;
-                    allLinks.Add(_linkBodies);
+                    pointBody.Enabled = false;
+                    pointBody.IgnoreCCD = true;
+                    allLinks.Add(pointBody);
 
                 }
 

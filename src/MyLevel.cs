@@ -363,13 +363,13 @@ namespace Drawtopia
                             // textures with the same file name in different editor folders
                             // therefore load the same asset.
                             string path = "Common/" + System.IO.Path.GetFileNameWithoutExtension(texture.TexturePathRelativeToContentRoot);
-                            Texture2D body = content.Load<Texture2D>(path);
+                            Texture2D image = content.Load<Texture2D>(path);
 
 
                             // Background and Spin textures share the textures list and are drawn
                             // by BackgroundTexDraw. The only difference is the first argument,
                             // false here and true in the Spin layer.
-                            myTexture = new TextureTile(false, body, texture.Position, texture.Rotation, texture.Scale);
+                            myTexture = new TextureTile(false, image, texture.Position, texture.Rotation, texture.Scale);
 
                             textures.Add(myTexture);
                         }
@@ -522,9 +522,9 @@ namespace Drawtopia
                             var texture = Item.Properties as TextureItemProperties;
 
                             string path = "Common/" + System.IO.Path.GetFileNameWithoutExtension(texture.TexturePathRelativeToContentRoot);
-                            Texture2D body = content.Load<Texture2D>(path);
+                            Texture2D image = content.Load<Texture2D>(path);
 
-                            myTexture = new TextureTile(true, body, texture.Position, texture.Rotation, texture.Scale);
+                            myTexture = new TextureTile(true, image, texture.Position, texture.Rotation, texture.Scale);
                             textures.Add(myTexture);
                         }
                     }
